@@ -9,27 +9,27 @@ namespace dseproject4
             Random r1 = new Random(Environment.TickCount); //Set a unique Random seed
             Random r2 = new Random(Environment.TickCount * 5); //Do a Random * 5 for a different set of numbers for dice2
             const int rolls = 36000; //declare the constant rolls and set the value to 36,000
-            int dice1; //sum of both dice, a number between 2 and 12
+            int rollSum; //sum of both dice, a number between 2 and 12
 
             int[] amountOfPossibleResults;
             // This keeps every sum, all 36,000 of them, before any counting happens.
-            int[] rollCount = new int[rolls]; //stores the sum of every single roll
-            int result; //index of the current roll
+            int[] rollSums = new int[rolls]; //stores the sum of every single roll
+            int roll; //index of the current roll
             int total = 0; //the sum currently being reported
 
-            for (result = 0; result < rolls; result++) //loops 36,000 rolls EXACTLY
+            for (roll = 0; roll < rolls; roll++) //loops 36,000 rolls EXACTLY
             {
-                int dice1r1 = 1 + r1.Next(6); //This sets the range of random rolls to 1 ~ 6 for each dice
-                int dice2r2 = 1 + r2.Next(6); //Display 1 ~ 6 instead of 0 ~ 5
+                int die1 = 1 + r1.Next(6); //This sets the range of random rolls to 1 ~ 6 for each dice
+                int die2 = 1 + r2.Next(6); //Display 1 ~ 6 instead of 0 ~ 5
 
-                dice1 = dice1r1 + dice2r2; //dice1 represents the sum of both dice 
-                rollCount[result] = dice1; //store the sum of this roll
+                rollSum = die1 + die2; //rollSum represents the sum of both dice 
+                rollSums[roll] = rollSum; //store the sum of this roll
             }
 
             // Thirteen slots cover the largest sum, 12, used directly as an index.
             amountOfPossibleResults = new int[13]; //declared this after the rolls have occurred. This will contain how often each sum appeared
 
-            foreach (int rolled in rollCount) //integer to track the rolls
+            foreach (int rolled in rollSums) //integer to track the rolls
             {
                 // Sums run from 2 to 12, so each sum is its own index in the 13-slot array, and
                 // slots 0 and 1 stay at zero.
