@@ -16,7 +16,7 @@ namespace belterel
             Team cleveland = new Team("Cleveland", 91, 4.64, 897);
             Team detroit = new Team("Detroit", 66, 5.01, 724);
             Team kansasCity = new Team("Kansas City", 65, 4.87, 729);
-            Team minneasota = new Team("Minnesota", 85, 4.51, 771);
+            Team minnesota = new Team("Minnesota", 85, 4.51, 771);
             Team newYork = new Team("New York Yankees", 95, 4.02, 804);
             Team oakland = new Team("Oakland", 102, 3.59, 884);
 
@@ -27,7 +27,7 @@ namespace belterel
             teams.Add(cleveland);
             teams.Add(detroit);
             teams.Add(kansasCity);
-            teams.Add(minneasota);
+            teams.Add(minnesota);
             teams.Add(newYork);
             teams.Add(oakland);
 
