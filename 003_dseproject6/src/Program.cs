@@ -10,13 +10,13 @@ namespace dseproject6
         {
           string filepath = @"C:\Projects\data.txt";
             string readtext;
-            bool IsEmpty = false;
-            string[] arr = new string[25];
+            bool endOfFile = false;
+            string[] arr;
             ArrayList list = new ArrayList();
             try
             {
                StreamReader streamreader = new StreamReader(filepath);
-                    while (!IsEmpty)
+                    while (!endOfFile)
                     {
                         // Null marks end of file and ends the loop.
                         readtext = streamreader.ReadLine();
@@ -28,7 +28,7 @@ namespace dseproject6
                         }
                         else
                         {
-                            IsEmpty = true;
+                            endOfFile = true;
                         }
                     }
                     streamreader.Close();
