@@ -7,7 +7,7 @@ namespace dseproject4
         static void Main(string[] args)
         {
             Random r1 = new Random(Environment.TickCount); //Set a unique Random seed
-            Random r2 = new Random(Environment.TickCount * 5); //Do a Random * 5 for a different set of numbers for dice2
+            Random r2 = new Random(Environment.TickCount * 5); //Do a Random * 5 for a different set of numbers for die2
             const int rolls = 36000; //declare the constant rolls and set the value to 36,000
             int rollSum; //sum of both dice, a number between 2 and 12
 
